@@ -132,7 +132,7 @@ namespace DtPolicy
                 new FixedResult(){ Index= 4,ItemType=1,ItemName="季度",Content="选层器动静触点",Result="正常"},
                 new FixedResult(){ Index= 5,ItemType=1,ItemName="季度",Content="曳引轮槽、曳引钢丝绳",Result="正常"},
                 new FixedResult(){ Index= 6,ItemType=1,ItemName="季度",Content="限速器轮槽、限速器钢丝绳",Result="正常"},
-                new FixedResult(){ Index= 7,ItemType=1,Content="靴衬、滚轮",Result="正常"},
+                new FixedResult(){ Index= 7,ItemType=1,ItemName="季度",Content="靴衬、滚轮",Result="正常"},
                 new FixedResult(){ Index= 8,ItemType=1,ItemName="季度",Content="验证轿门关闭的电气安全装置",Result="正常"},
                 new FixedResult(){ Index= 9,ItemType=1,ItemName="季度",Content="层门、轿门系统中传动钢丝绳、链条、胶带",Result="正常"},
                 new FixedResult(){ Index=10,ItemType=1,ItemName="季度",Content="层门门导靴",Result="正常"},
