@@ -37,18 +37,18 @@ namespace DtPolicy
                 Pic = "生成图片"
             };
 
-            var tb = new List<Policy>() { pol }.ToDataTable(false);
+            var policyTable = new List<Policy>() { pol }.ToDataTable(false);
 
             var fixedList = new List<FixedResult>();
             fixedList.AddRange(Results.HalfMon());
             fixedList.AddRange(Results.Season());
             fixedList.AddRange(Results.HalfYear());
             fixedList.AddRange(Results.Year());
-            var tb1 = fixedList.ToDataTable(false);
+            var fixedTable = fixedList.ToDataTable(false);
 
             var ds = new DataSet();
-            ds.Tables.Add(tb);
-            ds.Tables.Add(tb1);
+            ds.Tables.Add(policyTable);
+            ds.Tables.Add(fixedTable);
             return ds;
         }
     }
